@@ -1,0 +1,7 @@
+namespace LanguageUtilities
+{
+  public interface ILanguageProvider
+  {
+    string CurrentLanguageCode { get; }   
+  }
+}
