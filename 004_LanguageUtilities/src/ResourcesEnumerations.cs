@@ -10,7 +10,9 @@ namespace LanguageUtilities
     Spanish,
     French,
     German,
-    Russian
+    Russian,
+    English,
+    InvertedEnglish
   }
 
   /// <summary>
@@ -25,6 +27,8 @@ namespace LanguageUtilities
         case LanguageVariant.Polish:
           return "pl-PL";
         case LanguageVariant.English_GB:
+        case LanguageVariant.English:
+        case LanguageVariant.InvertedEnglish:
           return "en-GB";
         case LanguageVariant.English_USA:
           return "en-US";
@@ -55,6 +59,8 @@ namespace LanguageUtilities
           return "pl";
         case LanguageVariant.English_GB:
         case LanguageVariant.English_USA:
+        case LanguageVariant.English:
+        case LanguageVariant.InvertedEnglish:
           return "en";
         case LanguageVariant.German:
           return "de";

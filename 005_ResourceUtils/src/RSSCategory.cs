@@ -70,24 +70,31 @@ namespace ResourceUtils
                     return Properties.Strings.Favourites;
                 case RSSChannelCategory.PostsNews:
                 case RSSChannelCategory.PodcastNews:
+                case RSSChannelCategory.News:
                     return Properties.Strings.ChannelNameNews;
                 case RSSChannelCategory.PostsSport:
                 case RSSChannelCategory.PodcastSport:
+                case RSSChannelCategory.SportGeneral:
+                case RSSChannelCategory.Sports:
                     return Properties.Strings.ChannelNameSport;
                 case RSSChannelCategory.PostsCulture:
                 case RSSChannelCategory.PodcastCulture:
                     return Properties.Strings.ChannelNameCulture;
                 case RSSChannelCategory.PostsScience:
                 case RSSChannelCategory.PodcastScience:
+                case RSSChannelCategory.Science:
                     return Properties.Strings.ChannelNameScience;
                 case RSSChannelCategory.PostsBusiness:
                 case RSSChannelCategory.PodcastBusiness:
+                case RSSChannelCategory.Business:
+                case RSSChannelCategory.Business2:
                     return Properties.Strings.ChannelNameBusiness;
                 case RSSChannelCategory.PostsTechnologies:
                 case RSSChannelCategory.PodcastTechnologies:
                     return Properties.Strings.ChannelNameTechnology;
                 case RSSChannelCategory.PostsEntertainment:
                 case RSSChannelCategory.PodcastEntertainment:
+                case RSSChannelCategory.Entertainment:
                     return Properties.Strings.ChannelNameEntertainment;
                 case RSSChannelCategory.PostsPolitics:
                 case RSSChannelCategory.PodcastPolitics:
@@ -95,6 +102,28 @@ namespace ResourceUtils
                 case RSSChannelCategory.PostsOther:
                 case RSSChannelCategory.PodcastOther:
                     return Properties.Strings.ChannelNameOther;
+                case RSSChannelCategory.General:
+                    return Properties.Strings.ChannelNameGeneral;
+                case RSSChannelCategory.SportFootball:
+                    return Properties.Strings.ChannelNameFootball;
+                case RSSChannelCategory.SportBasketball:
+                    return Properties.Strings.ChannelNameBasketball;
+                case RSSChannelCategory.SportOlympics:
+                    return Properties.Strings.ChannelNameOlympics;
+                case RSSChannelCategory.Tourism:
+                    return Properties.Strings.ChannelNameTourism;
+                case RSSChannelCategory.Lifestyle:
+                    return Properties.Strings.ChannelNameLifestyle;
+                case RSSChannelCategory.Comedy:
+                    return Properties.Strings.ChannelNameComedy;
+                case RSSChannelCategory.Education:
+                    return Properties.Strings.ChannelNameEducation;
+                case RSSChannelCategory.Messages:
+                    return Properties.Strings.ChannelNameMessages;
+                case RSSChannelCategory.Music2:
+                    return Properties.Strings.ChannelNameMusic;
+                case RSSChannelCategory.Scifi:
+                    return Properties.Strings.ChannelNameScifi;
 
                 default:
                     return Properties.Strings.UndefinedOptionMessage;

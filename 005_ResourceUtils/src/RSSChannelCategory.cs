@@ -18,6 +18,15 @@ namespace ResourceUtils
         PostsEntertainment = 170,
         PostsPolitics = 180,
         PostsOther = 190,
+        General = 111,
+        SportFootball = 121,
+        SportBasketball = 122,
+        SportOlympics = 123,
+        SportGeneral = 124,
+        Science = 141,
+        Business = 151,
+        Tourism = 191,
+        Lifestyle = 192,
 
         // podcast
         PodcastNews = 210,
@@ -28,6 +37,15 @@ namespace ResourceUtils
         PodcastTechnologies = 260,
         PodcastEntertainment = 270,
         PodcastPolitics = 280,
-        PodcastOther = 290
+        PodcastOther = 290,
+        News = 211,
+        Messages = 212,
+        Sports = 224,
+        Music2 = 231,
+        Scifi = 232,
+        Education = 241,
+        Business2 = 251,
+        Entertainment = 271,
+        Comedy = 272
     }
 }

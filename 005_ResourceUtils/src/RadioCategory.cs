@@ -62,6 +62,10 @@ namespace ResourceUtils
                     return Properties.Strings.RadioPolish;
                 case RadioStationCategory.World:
                     return Properties.Strings.RadioWorld;
+                case RadioStationCategory.FolkPolish:
+                    return Properties.Strings.RadioFolkPolish;
+                case RadioStationCategory.InternetPolish:
+                    return Properties.Strings.RadioInternetPolish;
 
                 default:
                     return Properties.Strings.UndefinedOptionMessage;
@@ -76,6 +80,8 @@ namespace ResourceUtils
                     // "_" marks a category that is not tied to one language.
                     return "_";
                 case RadioStationCategory.Polish:
+                case RadioStationCategory.FolkPolish:
+                case RadioStationCategory.InternetPolish:
                     return "pl";
                 case RadioStationCategory.World:
                     return "en";

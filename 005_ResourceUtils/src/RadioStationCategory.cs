@@ -7,6 +7,8 @@ namespace ResourceUtils
     {
         Favourites = 0,
         Polish = 303,
+        FolkPolish = 304,
+        InternetPolish = 305,
         World = 321
     }
 }

@@ -48,11 +48,29 @@ namespace ResourceUtils.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Koszykówka.
+        /// </summary>
+        internal static string ChannelNameBasketball {
+            get {
+                return ResourceManager.GetString("ChannelNameBasketball", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Z życia firm.
         /// </summary>
         internal static string ChannelNameBusiness {
             get {
                 return ResourceManager.GetString("ChannelNameBusiness", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Komedia.
+        /// </summary>
+        internal static string ChannelNameComedy {
+            get {
+                return ResourceManager.GetString("ChannelNameComedy", resourceCulture);
             }
         }
         
@@ -66,6 +84,15 @@ namespace ResourceUtils.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Edukacja.
+        /// </summary>
+        internal static string ChannelNameEducation {
+            get {
+                return ResourceManager.GetString("ChannelNameEducation", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Rozrywka.
         /// </summary>
         internal static string ChannelNameEntertainment {
@@ -75,11 +102,65 @@ namespace ResourceUtils.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Piłka nożna.
+        /// </summary>
+        internal static string ChannelNameFootball {
+            get {
+                return ResourceManager.GetString("ChannelNameFootball", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Ogólne.
+        /// </summary>
+        internal static string ChannelNameGeneral {
+            get {
+                return ResourceManager.GetString("ChannelNameGeneral", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Styl życia.
+        /// </summary>
+        internal static string ChannelNameLifestyle {
+            get {
+                return ResourceManager.GetString("ChannelNameLifestyle", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Komunikaty.
+        /// </summary>
+        internal static string ChannelNameMessages {
+            get {
+                return ResourceManager.GetString("ChannelNameMessages", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Muzyka.
+        /// </summary>
+        internal static string ChannelNameMusic {
+            get {
+                return ResourceManager.GetString("ChannelNameMusic", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Wiadomości.
         /// </summary>
         internal static string ChannelNameNews {
             get {
                 return ResourceManager.GetString("ChannelNameNews", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Igrzyska olimpijskie.
+        /// </summary>
+        internal static string ChannelNameOlympics {
+            get {
+                return ResourceManager.GetString("ChannelNameOlympics", resourceCulture);
             }
         }
         
@@ -111,6 +192,15 @@ namespace ResourceUtils.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Fantastyka naukowa.
+        /// </summary>
+        internal static string ChannelNameScifi {
+            get {
+                return ResourceManager.GetString("ChannelNameScifi", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Sport.
         /// </summary>
         internal static string ChannelNameSport {
@@ -129,11 +219,38 @@ namespace ResourceUtils.Properties {
         }
         
         /// <summary>
+        ///   Looks up a localized string similar to Turystyka.
+        /// </summary>
+        internal static string ChannelNameTourism {
+            get {
+                return ResourceManager.GetString("ChannelNameTourism", resourceCulture);
+            }
+        }
+        
+        /// <summary>
         ///   Looks up a localized string similar to Ulubione.
         /// </summary>
         internal static string Favourites {
             get {
                 return ResourceManager.GetString("Favourites", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Polskie ludowe.
+        /// </summary>
+        internal static string RadioFolkPolish {
+            get {
+                return ResourceManager.GetString("RadioFolkPolish", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Looks up a localized string similar to Polskie internetowe.
+        /// </summary>
+        internal static string RadioInternetPolish {
+            get {
+                return ResourceManager.GetString("RadioInternetPolish", resourceCulture);
             }
         }
         
