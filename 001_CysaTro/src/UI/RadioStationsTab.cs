@@ -158,7 +158,7 @@ namespace CysaTro.UI
         // station moved into the removed slot.
         NewRadioStation(sender, e);
 
-        MessageBox.Show(string.Format(Strings.RadioStationEditedPrompt, stationName),
+        MessageBox.Show(string.Format(Strings.RadioStationRemovedPrompt, stationName),
           Strings.InfoBoxTitle,
           MessageBoxButton.OK,
           MessageBoxImage.Information);
