@@ -14,8 +14,8 @@ namespace CysaTro.Models
         public readonly int Year;
         public readonly string LicenseText;
 
-        public License(string libraryName, LicenseType licenseName, string copyright, int year, string licenseText) => 
-            (LibraryName, LicenseType, Copyright, Year, LicenseText) = (libraryName, licenseName, copyright, year, licenseText);
+        public License(string libraryName, LicenseType licenseType, string copyright, int year, string licenseText) => 
+            (LibraryName, LicenseType, Copyright, Year, LicenseText) = (libraryName, licenseType, copyright, year, licenseText);
         public override string ToString() => LibraryName;
 
         public static License[] Licenses = 

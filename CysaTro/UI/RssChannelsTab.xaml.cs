@@ -212,7 +212,7 @@ namespace CysaTro.UI
 
             // The paging parameter and element count are required only when both paging boxes are
             // checked. Otherwise, blank values are accepted and stored as entered.
-            if (PagingCheck.IsChecked.HasValue && PagingCheck.IsChecked.Value & PositionalPagingCheck.IsChecked.HasValue && PositionalPagingCheck.IsChecked.Value)
+            if (PagingCheck.IsChecked.HasValue && PagingCheck.IsChecked.Value && PositionalPagingCheck.IsChecked.HasValue && PositionalPagingCheck.IsChecked.Value)
             {
                 if (string.IsNullOrWhiteSpace(PagingFieldField.Text))
                 {
@@ -341,7 +341,7 @@ namespace CysaTro.UI
                 return;
             }
 
-            var exceptionHandler = new JsonConverter(MainWindow.ExceptionHandler);
+            var jsonConverter = new JsonConverter(MainWindow.ExceptionHandler);
             var categories = new List<RSSCategory>();
 
             // Every category's Channels list is replaced first. Without this step, channels from
@@ -362,7 +362,7 @@ namespace CysaTro.UI
             var stringBuilder = new StringBuilder("[");
             foreach (var category in categories)
             {
-                var serializedCategory = exceptionHandler.Serialize(category);
+                var serializedCategory = jsonConverter.Serialize(category);
                 stringBuilder.Append(serializedCategory).Append(",");
             }
 
