@@ -32,7 +32,7 @@ namespace CysaTro
         public double LogSize()
         {
             // Returns the size in bytes, or 0 when no log file exists yet.
-            return File.Exists(LogFileName) ? (double) new FileInfo(LogFileName).Length : 0.0;
+            return File.Exists(LogFileName) ? new FileInfo(LogFileName).Length : 0.0;
         }
 
         public void Debug(string entry)

@@ -80,8 +80,7 @@ namespace CysaTro.UI
             RemoveChannelButton.Click += RemovePodcast;
             ExportChannelsButton.Click += ExportPodcasts;
 
-            var appLanguageCode = Strings.InputLanguageCode;
-            var appLanguage = XmlLanguage.GetLanguage(appLanguageCode);
+            var appLanguage = XmlLanguage.GetLanguage(Strings.InputLanguageCode);
 
             RssTitleField.Language = appLanguage;
             RssUrlField.Language = appLanguage;
